@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+using Elrevia.Delphi.Units;
+
+
+namespace Elrevia.Delphi
+{
+    using System;
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class EFileNotOpenForInput : ERuntimeError
+    {
+        #region constructors/destructors
+        static EFileNotOpenForInput()
+        {
+        }
+        public EFileNotOpenForInput()
+        {
+        }
+        public EFileNotOpenForInput(string message)
+            : base(message)
+        {
+        }
+        public EFileNotOpenForInput(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+        [ComVisible(false), CLSCompliant(false)]
+		public class MetaEFileNotOpenForInput: ERuntimeError.MetaERuntimeError
+		{
+            public MetaEFileNotOpenForInput()
+            {
+                FInstanceTypeHandle = typeof(EFileNotOpenForInput).TypeHandle;
+                FClassParent = ERuntimeError.MetaERuntimeError.Instance;
+            }
+            
+            public static new EFileNotOpenForInput.MetaEFileNotOpenForInput Instance = new EFileNotOpenForInput.MetaEFileNotOpenForInput();
+            public override object __n44d8890f883820620ec58307()
+            {
+                object result = new EFileNotOpenForInput();
+				return result;
+            }
+            
+            public override object __n44d8890f883820620ec58307([In] string message)
+            {
+                object result = new EFileNotOpenForInput(message);
+				return result;
+            }
+
+            public override object __n44d8890f883820620ec58307([In] string message, System.Exception innerException)
+            {
+                object result = new EFileNotOpenForInput(message, innerException);
+				return result;
+            }
+            
+		}
+        #endregion
+    }
+}

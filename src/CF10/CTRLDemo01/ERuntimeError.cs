@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+using Elrevia.Delphi.Units;
+
+namespace Elrevia.Delphi
+{
+    using System;
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class ERuntimeError : Exception
+    {
+        #region constructors/destructors
+        static ERuntimeError()
+        {
+        }
+        public ERuntimeError()
+        {
+        }
+        public ERuntimeError(string message)
+            : base(message)
+        {
+        }
+        public ERuntimeError(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+        [ComVisible(false), CLSCompliant(false)]
+		public class MetaERuntimeError: Elrevia.Delphi.Units.a
+		{
+            public MetaERuntimeError()
+            {
+                FInstanceTypeHandle = typeof(ERuntimeError).TypeHandle;
+            }
+            
+            public static ERuntimeError.MetaERuntimeError Instance = new ERuntimeError.MetaERuntimeError();
+            public override object __n44d8890f883820620ec58307()
+            {
+                object result = new ERuntimeError();
+				return result;
+            }
+            
+            public override object __n44d8890f883820620ec58307([In] string message)
+            {
+                object result = new ERuntimeError(message);
+				return result;
+            }
+
+            public override object __n44d8890f883820620ec58307([In] string message, System.Exception innerException)
+            {
+                object result = new ERuntimeError(message, innerException);
+				return result;
+            }
+            
+		}
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+using Elrevia.Delphi.Units;
+
+
+namespace Elrevia.Delphi
+{
+    using System;
+    using System.Globalization;
+
+    [TUnitName("Elrevia.Delphi.System")]
+    [CLSCompliant(false), ComVisible(false), TClassHelper(typeof(double))]
+    public class TDoubleHelper
+    {
+        [TMethodAttribute(38)]
+        public static bool TryParse(string S, NumberStyles Style, IFormatProvider Provider, out double Value)
+        {
+            bool Result;
+            try
+            {
+                Value = double.Parse(S, Style, Provider);
+                Result = true;
+            }
+            catch (Exception E)
+            {
+                Value = 0.0;
+                object tofree = E;
+                if (tofree is System.Runtime.CompilerServices.RuntimeWrappedException)
+                    tofree = ((System.Runtime.CompilerServices.RuntimeWrappedException)tofree).WrappedException;
+                Elrevia.Delphi.Units.System.hy = tofree;
+                Result = false;
+                Elrevia.Delphi.Units.System.hy = null;
+            }
+            return Result;
+        }
+    }
+}

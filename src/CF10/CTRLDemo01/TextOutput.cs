@@ -1,0 +1,161 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+using Elrevia.Delphi.Units;
+
+namespace Elrevia.Delphi
+{
+    using System.IO;
+    using System.Text;
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TextOutput
+    {
+        public static Text Output;
+
+        static TextOutput()
+        {
+            TRuntimeHelpersHelper.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+            Output = new Text();
+            Output.Writer = new ConsoleTextWriter();
+            Output.Reader = null;
+            Output.Mode = 0xD7B2;
+        }
+        #region constructors/destructors
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+        [return: TAliasType(typeof(a))]
+        public a ClassType()
+        {
+            return TObjectHelper.ClassType(this);
+        }
+        [TMethodAttribute(4)]
+        public static string ClassName(MetaTextOutput Self)
+        {
+            return TObjectHelper.ClassName(Self);
+        }
+
+        [TMethodAttribute(4)]
+        public static bool ClassNameIs(MetaTextOutput Self, [In] string Name)
+        {
+            return TObjectHelper.ClassNameIs(Self, Name);
+        }
+
+        [TMethodAttribute(4)]
+        [return: TAliasType(typeof(a))]
+        public static a ClassParent(MetaTextOutput Self)
+        {
+            return TObjectHelper.ClassParent(Self);
+        }
+
+        [TMethodAttribute(4)]
+        public static Type ClassInfo(MetaTextOutput Self)
+        {
+            return TObjectHelper.ClassInfo(Self);
+        }
+
+        [TMethodAttribute(4)]
+        public static bool InheritsFrom(MetaTextOutput Self, a AClass)
+        {
+            return TObjectHelper.InheritsFrom(Self, AClass);
+        }
+
+        [TMethodAttribute(4)]
+        public static System.Reflection.MemberInfo MethodAddress(MetaTextOutput Self, [In] string AName)
+        {
+            return TObjectHelper.MethodAddress(Self, AName);
+        }
+
+        [TMethodAttribute(4)]
+        public static string MethodName(MetaTextOutput Self, System.Reflection.MemberInfo ACode)
+        {
+            return TObjectHelper.MethodName(Self, ACode);
+        }
+
+        public object FieldAddress([In] string AName)
+        {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+        [ComVisible(false), CLSCompliant(false)]
+		public class MetaTextOutput: Elrevia.Delphi.Units.a
+		{
+            public MetaTextOutput()
+            {
+                FInstanceTypeHandle = typeof(TextOutput).TypeHandle;
+            }
+            
+            public static TextOutput.MetaTextOutput Instance = new TextOutput.MetaTextOutput();
+            public override object __n44d8890f883820620ec58307()
+            {
+                object result = new TextOutput();
+				return result;
+            }
+            
+		}
+        #endregion
+    }
+
+    internal class ConsoleTextWriter : TextWriter
+    {
+        public override Encoding Encoding
+        {
+            get
+            {
+                Encoding Result = Encoding.Unicode;
+                return Result;
+            }
+            
+        }
+
+        public override void Write([In] string S)
+        {
+            Console.Write(S);
+        }
+
+        public override void Write(char Ch)
+        {
+            Console.Write(Ch);
+        }
+
+        public override void WriteLine()
+        {
+            Console.WriteLine();
+        }
+        
+		static ConsoleTextWriter()
+        {
+            TRuntimeHelpersHelper.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+        }
+        
+        [ComVisible(false), CLSCompliant(false)]
+		public class MetaConsoleTextWriter: Elrevia.Delphi.Units.a
+		{
+            public static ConsoleTextWriter.MetaConsoleTextWriter Instance;
+            public MetaConsoleTextWriter()
+            {
+                FInstanceTypeHandle = typeof(ConsoleTextWriter).TypeHandle;
+            }
+            
+            static MetaConsoleTextWriter()
+            {
+                Instance = new ConsoleTextWriter.MetaConsoleTextWriter();
+                TRuntimeHelpersHelper.RunClassConstructor(typeof(ConsoleTextWriter).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307()
+            {
+                object result = new ConsoleTextWriter();
+				return result;
+            }
+            
+		}
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+using Elrevia.Delphi.Classes;
+using Elrevia.Delphi.System;
+using Elrevia.Vcl;
+using Elrevia.Delphi.Forms;
+
+namespace System.ComponentModel
+{
+  [Elrevia.Delphi.TUnitName("System.ComponentModel.WindowsCE")]
+  [CLSCompliant(false)]
+  [ComVisible(false)]
+  [TClassHelper(typeof(object))]
+  public class ISupportInitializeHelper : Elrevia.Delphi.TClassHelperBase
+  {
+    [TMethod(32u)]
+    public static void Free(object Self)
+    {
+      
+    }
+    
+    [TMethod(32u)]
+    public static void BeginInit(object Self)
+    {
+    }
+    
+    [TMethod(32u)]
+    public static void EndInit(object Self)
+    {
+    }
+    
+    [TMethod(129u)]
+    public void fv()
+    {
+      Free(base.FInstance);
+    }
+    
+    [TMethod(129u)]
+    public void fu()
+    {
+      BeginInit(base.FInstance);
+    }
+    
+    [TMethod(129u)]
+    public void ft()
+    {
+      EndInit(base.FInstance);
+    }
+    
+    public ISupportInitializeHelper()
+    {
+    }
+  }
+}

@@ -1,0 +1,11 @@
+using Elrevia.Delphi;
+namespace System.Drawing.Units {
+  internal sealed class GraphicsUnit {
+    internal static void Initialize() {}
+    static GraphicsUnit()
+    {
+      Elrevia.Delphi.TRuntimeHelpersHelper.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+      Initialize();
+    }
+  }
+}
