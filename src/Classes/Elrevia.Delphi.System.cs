@@ -17,7 +17,7 @@ namespace Elrevia.Delphi
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : MetaClassBase
+        public class MetaClass : a
         {
             public MetaClass()
             {
@@ -72,7 +72,7 @@ namespace Elrevia.Delphi
             }
             else
             {
-                ts = TimeSpan.FromDays((double)TSystem.Round(AValue))
+                ts = TimeSpan.FromDays(Math.Truncate(AValue))
                     - TimeSpan.FromDays(TSystem.Frac(AValue));
             }
             result = new DateTime(ts.Ticks + 599264352000000000L);

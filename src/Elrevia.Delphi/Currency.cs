@@ -35,7 +35,7 @@ namespace Elrevia.Delphi
             {
                 object XE = (E is RuntimeWrappedException) ? ((RuntimeWrappedException)E).WrappedException : E;
                 TSystem.currentException = XE;
-                TSystem.OverflowError(TSystem.GetResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
+                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
                 ;
                 TSystem.currentException = null;
             }
@@ -322,7 +322,7 @@ namespace Elrevia.Delphi
             catch (Exception E)
             {
                 TSystem.currentException = ((E is RuntimeWrappedException) ? ((RuntimeWrappedException)E).WrappedException : E);
-                TSystem.OverflowError(TSystem.GetResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
+                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
                 ;
                 TSystem.currentException = null;
             }
@@ -363,11 +363,11 @@ namespace Elrevia.Delphi
                 compareval = (Currency)AValue;
             else
                 compareval = FromOACurrency(TDecimalHelper.ToOACurrency(Convert.ToDecimal(AValue)));
-            if (compareval < this)
+            if (compareval > this)
                 Result = -1;
             else
             {
-                if (compareval > this)
+                if (compareval < this)
                     Result = 1;
                 else
                     Result = 0;

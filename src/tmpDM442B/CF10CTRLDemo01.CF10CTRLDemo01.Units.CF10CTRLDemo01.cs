@@ -2,6 +2,8 @@ using Elrevia.Delphi;
 namespace CF10CTRLDemo01.Units {
   public sealed class CF10CTRLDemo01 {
     public static void ng() {}
+    // The class constructor initializes the units and runs the main block ng().
+    public static void Main() {}
     static CF10CTRLDemo01()
     {
       Elrevia.Delphi.TRuntimeHelpersHelper.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);

@@ -30,4 +30,92 @@ namespace Elrevia.Delphi {
   public delegate String TVCLGetClassName(Type AType, String ASuggestedName);
   [TInt32Subrange(-2147483648, 2147483647, typeof(WordBool))] [TSubrange] public enum WordBool : Int16 { MinValue = 0, MaxValue = -1 }
   public delegate void _FinalizeHandler();
+  [TInt32Subrange(0, 255, typeof(AnsiChar))] [TSubrange] public enum AnsiChar : byte { MinValue = 0, MaxValue = 255 }
+  public struct AnsiString {
+    public byte[] Data;
+  }
+  public struct ShortString {
+    public byte[] Data;
+  }
+  [TUnitName("Elrevia.Delphi.System")]
+  public class a {
+    public RuntimeTypeHandle FInstanceTypeHandle;
+    public a FClassParent;
+  }
+  [TUnitName("Elrevia.Delphi.System")]
+  public class TClassHelperBase {
+    public object FInstance;
+  }
+  [TUnitName("Elrevia.Delphi.System")] [TClassHelper(typeof(System.Runtime.CompilerServices.RuntimeHelpers))]
+  public class TRuntimeHelpersHelper : TClassHelperBase {
+    public static void RunClassConstructor(RuntimeTypeHandle AType)
+    {
+      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(AType);
+    }
+  }
+  [TUnitName("Elrevia.Delphi.System")] [TClassHelper(typeof(object))]
+  public class TObjectHelper : TClassHelperBase {
+    public static void Free(object Self)
+    {
+      IDisposable Disposable = Self as IDisposable;
+      if (Disposable != null)
+        Disposable.Dispose();
+    }
+    [return: TAliasType(typeof(a))]
+    public static a ClassType(object Self)
+    {
+      a Result = Elrevia.Delphi.Units.System.jp(Self);
+      return Result;
+    }
+    public static string ClassName(a Self)
+    {
+      string Result = ClassInfo(Self).Name;
+      return Result;
+    }
+    public static bool ClassNameIs(a Self, [In]string Name)
+    {
+      bool Result = String.Equals(ClassName(Self), Name, StringComparison.OrdinalIgnoreCase);
+      return Result;
+    }
+    [return: TAliasType(typeof(a))]
+    public static a ClassParent(a Self)
+    {
+      a Result = Self.FClassParent;
+      Type Parent = ClassInfo(Self).BaseType;
+      if (Result == null && Parent != null)
+        Result = Elrevia.Delphi.Units.System.jo(Parent.TypeHandle);
+      return Result;
+    }
+    public static Type ClassInfo(a Self)
+    {
+      Type Result = Type.GetTypeFromHandle(Self.FInstanceTypeHandle);
+      return Result;
+    }
+    public static bool InheritsFrom(a Self, a AClass)
+    {
+      bool Result = AClass != null && ClassInfo(AClass).IsAssignableFrom(ClassInfo(Self));
+      return Result;
+    }
+    public static MemberInfo MethodAddress(a Self, [In]string AName)
+    {
+      foreach (MethodInfo Method in ClassInfo(Self).GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static))
+        if (String.Equals(Method.Name, AName, StringComparison.OrdinalIgnoreCase))
+          return Method;
+      return null;
+    }
+    public static string MethodName(a Self, MemberInfo ACode)
+    {
+      string Result = (ACode != null) ? ACode.Name : "";
+      return Result;
+    }
+    public static object FieldAddress(object Self, [In]string AName)
+    {
+      FieldInfo Field = Self.GetType().GetField(AName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+      return (Field != null) ? Field.GetValue(Self) : null;
+    }
+    public static void Dispatch(object Self, ref object Message)
+    {
+      // No class here declares a message handler, so every message goes to TObject.DefaultHandler, which does nothing.
+    }
+  }
 }

@@ -28,9 +28,9 @@ namespace Elrevia.Delphi
                 object tofree = E;
                 if (tofree is System.Runtime.CompilerServices.RuntimeWrappedException)
                     tofree = ((System.Runtime.CompilerServices.RuntimeWrappedException)tofree).WrappedException;
-                Elrevia.Delphi.Units.System.hy = tofree;
+                Elrevia.Delphi.Units.System.currentException = tofree;
                 Result = false;
-                Elrevia.Delphi.Units.System.hy = null;
+                Elrevia.Delphi.Units.System.currentException = null;
             }
             return Result;
         }

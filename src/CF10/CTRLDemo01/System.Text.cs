@@ -14,7 +14,7 @@ namespace Elrevia.Delphi
     {
         public ushort Mode;
         public ushort Flags;
-        public ITextDeviceFactory Factory;
+        public ITextDeviceFactory Factory = new TextFileDevice();
         public TextReader Reader;
         public TextWriter Writer;
         public string Filename;
@@ -340,7 +340,7 @@ namespace Elrevia.Delphi
 
         public Text WriteWideChar(char Ch, int Width)
         {
-            if ((Mode & 0xD7B2) != 0)
+            if ((Mode & 0xD7B2) == 0xD7B2)
             {
                 if (Width > 1)
                 {
@@ -376,7 +376,7 @@ namespace Elrevia.Delphi
 
         public Text WriteWideString([In] string S, int Width)
         {
-            if ((Mode & 0xD7B2) != 0)
+            if ((Mode & 0xD7B2) == 0xD7B2)
             {
                 if (Width > 0)
                 {
@@ -427,7 +427,7 @@ namespace Elrevia.Delphi
 
         public void WriteLn()
         {
-            if ((Mode & 0xD7B2) != 0)
+            if ((Mode & 0xD7B2) == 0xD7B2)
             {
                 Writer.WriteLine();
                 Writer.Flush();

@@ -26,12 +26,12 @@ namespace Elrevia.Delphi
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class Meta : ERuntimeError.bb
+    public class Meta : ERuntimeError.MetaERuntimeError
     {
       public Meta()
       {
         FInstanceTypeHandle = typeof(EDiskFull).TypeHandle;
-        FClassParent = ERuntimeError.bb.hl;
+        FClassParent = ERuntimeError.MetaERuntimeError.Instance;
       }
 
       public static Meta Instance = new Meta();
@@ -77,12 +77,12 @@ namespace Elrevia.Delphi
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class Meta : ERuntimeError.bb
+    public class Meta : ERuntimeError.MetaERuntimeError
     {
       public Meta()
       {
         FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle;
-        FClassParent = ERuntimeError.bb.hl;
+        FClassParent = ERuntimeError.MetaERuntimeError.Instance;
       }
 
       public static Meta Instance = new Meta();

@@ -8,7 +8,7 @@ namespace Elrevia.Delphi {
     public class TResourceKeyStringAttribute : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -57,7 +57,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -88,7 +88,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -304,7 +304,7 @@ namespace Elrevia.Delphi {
                 return Result;
             }
             FullClassName = TObjectHelper.ClassInfo(Elrevia.Delphi.Units.System.jp(this.Data)).FullName;
-            Result = (FullClassName + TObjectHelper.MethodName(Elrevia.Delphi.Units.System.jo(typeof(System.Object).TypeHandle), this.Code));
+            Result = (FullClassName + "." + TObjectHelper.MethodName(Elrevia.Delphi.Units.System.jo(typeof(System.Object).TypeHandle), this.Code));
             return Result;
         }
         
@@ -335,7 +335,7 @@ namespace Elrevia.Delphi {
                         Result = global::Elrevia.Delphi.TMethod.Empty();
                         break;
                     case 1:
-                        Result = global::Elrevia.Delphi.TMethod.Empty();
+                        Result = new global::Elrevia.Delphi.TMethod(ADelegate.Target, ADelegate.Method);
                         break;
                     default:
                         throw new EMethodMultiError(Elrevia.Delphi.Units.System.LoadResourceString(typeof(Elrevia.Delphi.Units.System), "Elrevia.Delphi.System:SMethodMultiError"));
@@ -382,7 +382,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -409,7 +409,7 @@ namespace Elrevia.Delphi {
     public class TUniqueTypeModifier : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -446,7 +446,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -483,7 +483,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -520,7 +520,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -555,7 +555,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -574,7 +574,7 @@ namespace Elrevia.Delphi {
     public class TConstantParamAttribute : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -620,7 +620,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : MetaClass
+        public class __ClassTypeInfo : a
         {
             public __ClassTypeInfo()
             {
@@ -632,6 +632,42 @@ namespace Elrevia.Delphi {
                 System.Object result = new TPackageAttribute(flags,dcpFileName);
                 return result;
             }
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TUnitNameAttribute : System.Attribute {
+        public TUnitNameAttribute(string AUnitName) {
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TClassHelperAttribute : System.Attribute {
+        public TClassHelperAttribute(System.Type AType) {
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TMethodAttribute : System.Attribute {
+        public TMethodAttribute(uint AFlags) {
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TAliasTypeAttribute : System.Attribute {
+        public TAliasTypeAttribute(System.Type AType) {
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TInt32SubrangeAttribute : System.Attribute {
+        public TInt32SubrangeAttribute(int AMinValue, int AMaxValue, System.Type AType) {
+        }
+    }
+
+    [TUnitName("Elrevia.Delphi.System")]
+    public class TSubrangeAttribute : System.Attribute {
+        public TSubrangeAttribute() {
         }
     }
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Elrevia.Delphi;
-using Elrevia.Delphi.Classes;
-using Elrevia.Delphi.System;
-using Elrevia.Vcl;
-using Elrevia.Delphi.Forms;
 
 namespace System.ComponentModel
 {
