@@ -9,17 +9,17 @@ namespace Elrevia.Delphi.Units {
   public class a : Elrevia.Delphi.a {
     public virtual object __n44d8890f883820620ec58307()
     {
-      object Result = TActivatorHelper.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), null);
+      object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), null);
       return Result;
     }
     public virtual object __n44d8890f883820620ec58307([In]string message)
     {
-      object Result = TActivatorHelper.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { message });
+      object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), new object[] { message });
       return Result;
     }
     public virtual object __n44d8890f883820620ec58307([In]string message, Exception innerException)
     {
-      object Result = TActivatorHelper.CreateInstance(Type.GetTypeFromHandle(FInstanceTypeHandle), new object[] { message, innerException });
+      object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), new object[] { message, innerException });
       return Result;
     }
   }
