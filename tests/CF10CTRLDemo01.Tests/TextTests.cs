@@ -62,6 +62,20 @@ namespace CF10CTRLDemo01.Tests
         }
 
         [Fact]
+        public void CloseKeepsTextWithoutLineEndAndSeekEolnIsTrueAtEndOfFile()
+        {
+            string path = Path.GetTempFileName();
+            Text t = Open(path, Write);
+            t.WriteInteger(7, 0).WriteWideChar(' ', 0);
+            t.Factory.Close(t);
+            Assert.Equal("7 ", File.ReadAllText(path));
+            t = Open(path, Read);
+            Assert.Equal(7, t.ReadInteger());
+            Assert.True(t.SeekEoln());
+            t.Factory.Close(t);
+        }
+
+        [Fact]
         public void BadNumericTextSetsInOutRes106AndReadsZero()
         {
             Text t = Open(FileWith("12x 3.1.4\n"), Read);

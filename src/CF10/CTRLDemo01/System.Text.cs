@@ -77,16 +77,16 @@ namespace Elrevia.Delphi
             bool Result = false;
             if (Mode == 55217)
             {
-                char Ch = (char)Reader.Peek();
-                while (((ushort)Ch) <= ' ')
+                int Ch = Reader.Peek();
+                while (Ch <= ' ')
                 {
-                    if ((Ch == '\n') || (Ch == '\r') || (Ch == '\x1A'))
+                    if ((Ch == '\n') || (Ch == '\r') || (Ch == '\x1A') || (Ch == -1))
                     {
                         Result = true;
                         break;
                     }
                     Reader.Read();
-                    Ch = (char)Reader.Peek();
+                    Ch = Reader.Peek();
                 }
             }
             else

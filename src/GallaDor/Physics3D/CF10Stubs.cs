@@ -232,7 +232,7 @@ namespace Elrevia.Delphi
       if (t.Reader != null)
         ((StreamReader)t.Reader).BaseStream.Close();
       if (t.Writer != null)
-        ((StreamWriter)t.Writer).BaseStream.Close();
+        t.Writer.Close();
       t.Reader = null;
       t.Writer = null;
       t.Mode = 55216;
