@@ -6,18 +6,18 @@ using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 namespace Elrevia.Delphi.Units {
   [ComVisible(false), CLSCompliant(false)]
-  public class a : Elrevia.Delphi.a {
-    public virtual object __n44d8890f883820620ec58307()
+  public class TCreatableClass : Elrevia.Delphi.TClass {
+    public virtual object Create()
     {
       object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), null);
       return Result;
     }
-    public virtual object __n44d8890f883820620ec58307([In]string message)
+    public virtual object Create([In]string message)
     {
       object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), new object[] { message });
       return Result;
     }
-    public virtual object __n44d8890f883820620ec58307([In]string message, Exception innerException)
+    public virtual object Create([In]string message, Exception innerException)
     {
       object Result = TActivatorHelper.CreateInstance(TObjectHelper.ClassInfo(this), new object[] { message, innerException });
       return Result;
@@ -37,21 +37,21 @@ namespace Elrevia.Delphi.Units {
     {
       throw new ERuntimeError(String.Format("{0} ({1}, line {2})", AMessage, AFileName, ALine));
     }
-    [return: TAliasType(typeof(Elrevia.Delphi.a))]
-    public static Elrevia.Delphi.a jp(object AObject)
+    [return: TAliasType(typeof(Elrevia.Delphi.TClass))]
+    public static Elrevia.Delphi.TClass jp(object AObject)
     {
-      Elrevia.Delphi.a Result = jo(AObject.GetType().TypeHandle);
+      Elrevia.Delphi.TClass Result = jo(AObject.GetType().TypeHandle);
       return Result;
     }
-    [return: TAliasType(typeof(Elrevia.Delphi.a))]
-    public static Elrevia.Delphi.a jo(RuntimeTypeHandle AHandle)
+    [return: TAliasType(typeof(Elrevia.Delphi.TClass))]
+    public static Elrevia.Delphi.TClass jo(RuntimeTypeHandle AHandle)
     {
       foreach (Type Meta in Type.GetTypeFromHandle(AHandle).GetNestedTypes())
-        if (Meta.IsSubclassOf(typeof(Elrevia.Delphi.a)))
+        if (Meta.IsSubclassOf(typeof(Elrevia.Delphi.TClass)))
           foreach (FieldInfo Instance in Meta.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
             if (Instance.FieldType == Meta)
-              return (Elrevia.Delphi.a)Instance.GetValue(null);
-      Elrevia.Delphi.a Result = new Elrevia.Delphi.a();
+              return (Elrevia.Delphi.TClass)Instance.GetValue(null);
+      Elrevia.Delphi.TClass Result = new Elrevia.Delphi.TClass();
       Result.FInstanceTypeHandle = AHandle;
       return Result;
     }

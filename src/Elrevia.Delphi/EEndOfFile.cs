@@ -36,19 +36,19 @@ namespace Elrevia.Delphi
             }
             
             public static new EEndOfFile.MetaEEndOfFile Instance = new EEndOfFile.MetaEEndOfFile();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new EEndOfFile();
 				return result;
             }
             
-            public override object __n44d8890f883820620ec58307([In] string message)
+            public override object Create([In] string message)
             {
                 object result = new EEndOfFile(message);
 				return result;
             }
 
-            public override object __n44d8890f883820620ec58307([In] string message, System.Exception innerException)
+            public override object Create([In] string message, System.Exception innerException)
             {
                 object result = new EEndOfFile(message, innerException);
 				return result;

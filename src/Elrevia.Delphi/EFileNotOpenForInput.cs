@@ -36,19 +36,19 @@ namespace Elrevia.Delphi
             }
             
             public static new EFileNotOpenForInput.MetaEFileNotOpenForInput Instance = new EFileNotOpenForInput.MetaEFileNotOpenForInput();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new EFileNotOpenForInput();
 				return result;
             }
             
-            public override object __n44d8890f883820620ec58307([In] string message)
+            public override object Create([In] string message)
             {
                 object result = new EFileNotOpenForInput(message);
 				return result;
             }
 
-            public override object __n44d8890f883820620ec58307([In] string message, System.Exception innerException)
+            public override object Create([In] string message, System.Exception innerException)
             {
                 object result = new EFileNotOpenForInput(message, innerException);
 				return result;

@@ -26,7 +26,7 @@ namespace Elrevia.Delphi
         {
         }
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaERuntimeError: Elrevia.Delphi.Units.a
+		public class MetaERuntimeError: Elrevia.Delphi.Units.TCreatableClass
 		{
             public MetaERuntimeError()
             {
@@ -34,19 +34,19 @@ namespace Elrevia.Delphi
             }
             
             public static ERuntimeError.MetaERuntimeError Instance = new ERuntimeError.MetaERuntimeError();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new ERuntimeError();
 				return result;
             }
             
-            public override object __n44d8890f883820620ec58307([In] string message)
+            public override object Create([In] string message)
             {
                 object result = new ERuntimeError(message);
 				return result;
             }
 
-            public override object __n44d8890f883820620ec58307([In] string message, System.Exception innerException)
+            public override object Create([In] string message, System.Exception innerException)
             {
                 object result = new ERuntimeError(message, innerException);
 				return result;

@@ -17,7 +17,7 @@ namespace Elrevia.Delphi
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : a
+        public class MetaClass : TClass
         {
             public MetaClass()
             {

@@ -8,7 +8,7 @@ namespace Elrevia.Delphi {
     public class TResourceKeyStringAttribute : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -57,7 +57,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -88,7 +88,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -382,7 +382,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -409,7 +409,7 @@ namespace Elrevia.Delphi {
     public class TUniqueTypeModifier : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -446,7 +446,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -483,7 +483,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -520,7 +520,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -555,7 +555,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -574,7 +574,7 @@ namespace Elrevia.Delphi {
     public class TConstantParamAttribute : System.Attribute {
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {
@@ -620,7 +620,7 @@ namespace Elrevia.Delphi {
 
         [System.CLSCompliant(false)]
         [ComVisible(false)]
-        public class __ClassTypeInfo : a
+        public class __ClassTypeInfo : TClass
         {
             public __ClassTypeInfo()
             {

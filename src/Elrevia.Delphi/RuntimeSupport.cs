@@ -128,7 +128,7 @@ namespace Elrevia.Delphi
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class Meta : a
+    public class Meta : TClass
     {
       public Meta()
       {
@@ -247,8 +247,8 @@ namespace Elrevia.Delphi
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasType(typeof(a))]
-    public a ClassType()
+    [return: TAliasType(typeof(TClass))]
+    public TClass ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -266,8 +266,8 @@ namespace Elrevia.Delphi
     }
 
     [TMethod(4)]
-    [return: TAliasType(typeof(a))]
-    public static a ClassParent(Meta Self)
+    [return: TAliasType(typeof(TClass))]
+    public static TClass ClassParent(Meta Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
@@ -279,7 +279,7 @@ namespace Elrevia.Delphi
     }
 
     [TMethod(4)]
-    public static bool InheritsFrom(Meta Self, a AClass)
+    public static bool InheritsFrom(Meta Self, TClass AClass)
     {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
@@ -310,7 +310,7 @@ namespace Elrevia.Delphi
   
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class Meta : Elrevia.Delphi.a
+    public class Meta : Elrevia.Delphi.TClass
     {
       public static Meta Instance;
 

@@ -17,7 +17,7 @@ namespace Elrevia.Delphi {
     void BeforeFree();
   }
   public interface IProxySystemSupport {
-    bool GetMethodAddress([TAliasType(typeof(a))] a AClass, [In]string AName, out MemberInfo ACode);
+    bool GetMethodAddress([TAliasType(typeof(TClass))] TClass AClass, [In]string AName, out MemberInfo ACode);
   }
   public interface ITextDeviceFactory {
     int Open(Text t, ushort Mode);
@@ -38,9 +38,9 @@ namespace Elrevia.Delphi {
     public byte[] Data;
   }
   [TUnitName("Elrevia.Delphi.System")]
-  public class a {
+  public class TClass {
     public RuntimeTypeHandle FInstanceTypeHandle;
-    public a FClassParent;
+    public TClass FClassParent;
   }
   [TUnitName("Elrevia.Delphi.System")]
   public class TClassHelperBase {
@@ -61,49 +61,49 @@ namespace Elrevia.Delphi {
       if (Disposable != null)
         Disposable.Dispose();
     }
-    [return: TAliasType(typeof(a))]
-    public static a ClassType(object Self)
+    [return: TAliasType(typeof(TClass))]
+    public static TClass ClassType(object Self)
     {
-      a Result = Elrevia.Delphi.Units.System.jp(Self);
+      TClass Result = Elrevia.Delphi.Units.System.jp(Self);
       return Result;
     }
-    public static string ClassName(a Self)
+    public static string ClassName(TClass Self)
     {
       string Result = ClassInfo(Self).Name;
       return Result;
     }
-    public static bool ClassNameIs(a Self, [In]string Name)
+    public static bool ClassNameIs(TClass Self, [In]string Name)
     {
       bool Result = String.Equals(ClassName(Self), Name, StringComparison.OrdinalIgnoreCase);
       return Result;
     }
-    [return: TAliasType(typeof(a))]
-    public static a ClassParent(a Self)
+    [return: TAliasType(typeof(TClass))]
+    public static TClass ClassParent(TClass Self)
     {
-      a Result = Self.FClassParent;
+      TClass Result = Self.FClassParent;
       Type Parent = ClassInfo(Self).BaseType;
       if (Result == null && Parent != null)
         Result = Elrevia.Delphi.Units.System.jo(Parent.TypeHandle);
       return Result;
     }
-    public static Type ClassInfo(a Self)
+    public static Type ClassInfo(TClass Self)
     {
       Type Result = Type.GetTypeFromHandle(Self.FInstanceTypeHandle);
       return Result;
     }
-    public static bool InheritsFrom(a Self, a AClass)
+    public static bool InheritsFrom(TClass Self, TClass AClass)
     {
       bool Result = AClass != null && ClassInfo(AClass).IsAssignableFrom(ClassInfo(Self));
       return Result;
     }
-    public static MemberInfo MethodAddress(a Self, [In]string AName)
+    public static MemberInfo MethodAddress(TClass Self, [In]string AName)
     {
       foreach (MethodInfo Method in ClassInfo(Self).GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static))
         if (String.Equals(Method.Name, AName, StringComparison.OrdinalIgnoreCase))
           return Method;
       return null;
     }
-    public static string MethodName(a Self, MemberInfo ACode)
+    public static string MethodName(TClass Self, MemberInfo ACode)
     {
       string Result = (ACode != null) ? ACode.Name : "";
       return Result;

@@ -455,8 +455,8 @@ namespace Elrevia.Delphi
         {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(a))]
-        public a ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -473,8 +473,8 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        [return: TAliasType(typeof(a))]
-        public static a ClassParent(MetaText Self)
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(MetaText Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -486,7 +486,7 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        public static bool InheritsFrom(MetaText Self, a AClass)
+        public static bool InheritsFrom(MetaText Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -513,7 +513,7 @@ namespace Elrevia.Delphi
             TObjectHelper.Dispatch(this, ref Message);
         }
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaText: Elrevia.Delphi.Units.a
+		public class MetaText: Elrevia.Delphi.Units.TCreatableClass
 		{
             public MetaText()
             {
@@ -521,7 +521,7 @@ namespace Elrevia.Delphi
             }
             
             public static Text.MetaText Instance = new Text.MetaText();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new Text();
 				return result;

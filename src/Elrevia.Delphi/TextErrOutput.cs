@@ -22,8 +22,8 @@ namespace Elrevia.Delphi
         {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(a))]
-        public a ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -40,8 +40,8 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        [return: TAliasType(typeof(a))]
-        public static a ClassParent(MetaTextErrOutput Self)
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(MetaTextErrOutput Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -53,7 +53,7 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        public static bool InheritsFrom(MetaTextErrOutput Self, a AClass)
+        public static bool InheritsFrom(MetaTextErrOutput Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -80,7 +80,7 @@ namespace Elrevia.Delphi
             TObjectHelper.Dispatch(this, ref Message);
         }
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaTextErrOutput: Elrevia.Delphi.Units.a
+		public class MetaTextErrOutput: Elrevia.Delphi.Units.TCreatableClass
 		{
             public MetaTextErrOutput()
             {
@@ -88,7 +88,7 @@ namespace Elrevia.Delphi
             }
             
             public static TextErrOutput.MetaTextErrOutput Instance = new TextErrOutput.MetaTextErrOutput();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new TextErrOutput();
 				return result;

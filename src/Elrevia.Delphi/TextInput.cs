@@ -25,8 +25,8 @@ namespace Elrevia.Delphi
         {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(a))]
-        public a ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -43,8 +43,8 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        [return: TAliasType(typeof(a))]
-        public static a ClassParent(MetaTextInput Self)
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(MetaTextInput Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -56,7 +56,7 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        public static bool InheritsFrom(MetaTextInput Self, a AClass)
+        public static bool InheritsFrom(MetaTextInput Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -83,7 +83,7 @@ namespace Elrevia.Delphi
             TObjectHelper.Dispatch(this, ref Message);
         }
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaTextInput: Elrevia.Delphi.Units.a
+		public class MetaTextInput: Elrevia.Delphi.Units.TCreatableClass
 		{
             public MetaTextInput()
             {
@@ -91,7 +91,7 @@ namespace Elrevia.Delphi
             }
             
             public static TextInput.MetaTextInput Instance = new TextInput.MetaTextInput();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new TextInput();
 				return result;
@@ -121,7 +121,7 @@ namespace Elrevia.Delphi
         }
         
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaConsoleTextReader: Elrevia.Delphi.Units.a
+		public class MetaConsoleTextReader: Elrevia.Delphi.Units.TCreatableClass
 		{
             public static ConsoleTextReader.MetaConsoleTextReader Instance;
             public MetaConsoleTextReader()
@@ -135,7 +135,7 @@ namespace Elrevia.Delphi
                 TRuntimeHelpersHelper.RunClassConstructor(typeof(ConsoleTextReader).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new ConsoleTextReader();
 				return result;

@@ -27,8 +27,8 @@ namespace Elrevia.Delphi
         {
             TObjectHelper.Free(this);
         }
-        [return: TAliasType(typeof(a))]
-        public a ClassType()
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -45,8 +45,8 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        [return: TAliasType(typeof(a))]
-        public static a ClassParent(MetaTextOutput Self)
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent(MetaTextOutput Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -58,7 +58,7 @@ namespace Elrevia.Delphi
         }
 
         [TMethodAttribute(4)]
-        public static bool InheritsFrom(MetaTextOutput Self, a AClass)
+        public static bool InheritsFrom(MetaTextOutput Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -85,7 +85,7 @@ namespace Elrevia.Delphi
             TObjectHelper.Dispatch(this, ref Message);
         }
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaTextOutput: Elrevia.Delphi.Units.a
+		public class MetaTextOutput: Elrevia.Delphi.Units.TCreatableClass
 		{
             public MetaTextOutput()
             {
@@ -93,7 +93,7 @@ namespace Elrevia.Delphi
             }
             
             public static TextOutput.MetaTextOutput Instance = new TextOutput.MetaTextOutput();
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new TextOutput();
 				return result;
@@ -136,7 +136,7 @@ namespace Elrevia.Delphi
         }
         
         [ComVisible(false), CLSCompliant(false)]
-		public class MetaConsoleTextWriter: Elrevia.Delphi.Units.a
+		public class MetaConsoleTextWriter: Elrevia.Delphi.Units.TCreatableClass
 		{
             public static ConsoleTextWriter.MetaConsoleTextWriter Instance;
             public MetaConsoleTextWriter()
@@ -150,7 +150,7 @@ namespace Elrevia.Delphi
                 TRuntimeHelpersHelper.RunClassConstructor(typeof(ConsoleTextWriter).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307()
+            public override object Create()
             {
                 object result = new ConsoleTextWriter();
 				return result;

@@ -12,18 +12,18 @@ namespace CF10CTRLDemo01.Tests
         public void MetaInstancesCreateTheirExceptionsAndClassParentWalksUpToObject()
         {
             var inner = new InvalidOperationException("inner");
-            var denied = (EAccessDenied)EAccessDenied.MetaEAccessDenied.Instance.__n44d8890f883820620ec58307("denied", inner);
+            var denied = (EAccessDenied)EAccessDenied.MetaEAccessDenied.Instance.Create("denied", inner);
             Assert.Equal("denied", denied.Message);
             Assert.Same(inner, denied.InnerException);
-            Assert.Equal("eof", ((EEndOfFile)EEndOfFile.MetaEEndOfFile.Instance.__n44d8890f883820620ec58307("eof")).Message);
-            var plain = new Elrevia.Delphi.Units.a { FInstanceTypeHandle = typeof(EFileNotFound).TypeHandle };
-            var notFound = (EFileNotFound)plain.__n44d8890f883820620ec58307("missing", inner);
+            Assert.Equal("eof", ((EEndOfFile)EEndOfFile.MetaEEndOfFile.Instance.Create("eof")).Message);
+            var plain = new Elrevia.Delphi.Units.TCreatableClass { FInstanceTypeHandle = typeof(EFileNotFound).TypeHandle };
+            var notFound = (EFileNotFound)plain.Create("missing", inner);
             Assert.Same(inner, notFound.InnerException);
 
-            a cls = EAccessDenied.MetaEAccessDenied.Instance;
+            TClass cls = EAccessDenied.MetaEAccessDenied.Instance;
             Assert.Same(ERuntimeError.MetaERuntimeError.Instance, TObjectHelper.ClassParent(cls));
             var names = new List<string>();
-            for (a c = cls; c != null; c = TObjectHelper.ClassParent(c))
+            for (TClass c = cls; c != null; c = TObjectHelper.ClassParent(c))
                 names.Add(TObjectHelper.ClassName(c));
             Assert.Equal(new[] { "EAccessDenied", "ERuntimeError", "Exception", "Object" }, names);
             Assert.True(TObjectHelper.ClassNameIs(cls, "eACCESSdenied"));
