@@ -33,18 +33,18 @@ namespace Elrevia.Delphi.Units {
       string Result = new ResourceManager("CF10CTRLDemo01.Resources", AType.Assembly).GetString(AKey);
       return Result;
     }
-    public static void ia([In]string AMessage, [In]string AFileName, int ALine)
+    public static void AssertionFailed([In]string AMessage, [In]string AFileName, int ALine)
     {
       throw new ERuntimeError(String.Format("{0} ({1}, line {2})", AMessage, AFileName, ALine));
     }
     [return: TAliasType(typeof(Elrevia.Delphi.TClass))]
-    public static Elrevia.Delphi.TClass jp(object AObject)
+    public static Elrevia.Delphi.TClass ClassOf(object AObject)
     {
-      Elrevia.Delphi.TClass Result = jo(AObject.GetType().TypeHandle);
+      Elrevia.Delphi.TClass Result = ClassOfType(AObject.GetType().TypeHandle);
       return Result;
     }
     [return: TAliasType(typeof(Elrevia.Delphi.TClass))]
-    public static Elrevia.Delphi.TClass jo(RuntimeTypeHandle AHandle)
+    public static Elrevia.Delphi.TClass ClassOfType(RuntimeTypeHandle AHandle)
     {
       foreach (Type Meta in Type.GetTypeFromHandle(AHandle).GetNestedTypes())
         if (Meta.IsSubclassOf(typeof(Elrevia.Delphi.TClass)))
@@ -55,12 +55,12 @@ namespace Elrevia.Delphi.Units {
       Result.FInstanceTypeHandle = AHandle;
       return Result;
     }
-    public static int ky([In]string S1, [In]string S2)
+    public static int CompareStr([In]string S1, [In]string S2)
     {
       int Result = String.CompareOrdinal(S1, S2);
       return Result;
     }
-    public static uint kb(uint AValue, int ASize, int ALow, int ACount, int AOffset)
+    public static uint BitsToSet(uint AValue, int ASize, int ALow, int ACount, int AOffset)
     {
       uint Result = (AValue >> AOffset) & (uint)((1UL << ACount) - 1);
       return Result;
@@ -75,9 +75,9 @@ namespace Elrevia.Delphi.Units {
           return I + 1;
       return 0;
     }
-    public static int ij([In]string S, ref int Code)
+    public static int ValInt([In]string S, ref int Code)
     {
-      long Result = il(S, ref Code);
+      long Result = ValInt64(S, ref Code);
       if (Result < int.MinValue || Result > int.MaxValue)
       {
         Code = S.Length;
@@ -85,7 +85,7 @@ namespace Elrevia.Delphi.Units {
       }
       return (int)Result;
     }
-    public static long il([In]string S, ref int Code)
+    public static long ValInt64([In]string S, ref int Code)
     {
       long Result = 0;
       Code = ValCode(S, true);
@@ -93,7 +93,7 @@ namespace Elrevia.Delphi.Units {
         Code = S.Length;
       return Result;
     }
-    public static ulong im([In]string S, ref int Code)
+    public static ulong ValUInt64([In]string S, ref int Code)
     {
       ulong Result = 0;
       Code = ValCode(S, false);
@@ -101,22 +101,22 @@ namespace Elrevia.Delphi.Units {
         Code = S.Length;
       return Result;
     }
-    public static byte[] lz([In]string S)
+    public static byte[] StrToAnsi([In]string S)
     {
       byte[] Result = AnsiEncoding.GetBytes(S);
       return Result;
     }
-    public static string ma(byte[] AData)
+    public static string AnsiToStr(byte[] AData)
     {
       string Result = (AData != null) ? AnsiEncoding.GetString(AData) : "";
       return Result;
     }
-    public static string ly(byte[] AData)
+    public static string ShortToStr(byte[] AData)
     {
       string Result = (AData != null) ? AnsiEncoding.GetString(AData, 1, AData[0]) : "";
       return Result;
     }
-    public static byte[] lj(byte[] AData, int AIndex, int ACount)
+    public static byte[] AnsiCopy(byte[] AData, int AIndex, int ACount)
     {
       int Start = Math.Max(AIndex, 1) - 1;
       byte[] Result = new byte[Math.Max(Math.Min(ACount, AData.Length - Start), 0)];
@@ -124,13 +124,13 @@ namespace Elrevia.Delphi.Units {
         Array.Copy(AData, Start, Result, 0, Result.Length);
       return Result;
     }
-    public static void mr(ref byte[] ADest, int AMaxLen, byte[] ASrc)
+    public static void AnsiToShort(ref byte[] ADest, int AMaxLen, byte[] ASrc)
     {
       int Len = Math.Min(ASrc.Length, AMaxLen);
       ADest[0] = (byte)Len;
       Array.Copy(ASrc, 0, ADest, 1, Len);
     }
-    public static void lc(ref byte[] ADest, byte[] ASrc)
+    public static void ShortAssign(ref byte[] ADest, byte[] ASrc)
     {
       Array.Copy(ASrc, 0, ADest, 0, ASrc[0] + 1);
     }

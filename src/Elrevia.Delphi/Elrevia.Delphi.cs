@@ -260,7 +260,7 @@ namespace Elrevia.Delphi {
         
         public TMethod(System.Object AData, [System.Runtime.InteropServices.In()] string AName) {
             this.Data = AData;
-            this.Code = TObjectHelper.MethodAddress(Elrevia.Delphi.Units.System.jp(AData), AName);
+            this.Code = TObjectHelper.MethodAddress(Elrevia.Delphi.Units.System.ClassOf(AData), AName);
         }
         
         public global::Elrevia.Delphi.TMethod Clone() {
@@ -295,16 +295,16 @@ namespace Elrevia.Delphi {
                     Result = "{Empty}";
                 }
                 else {
-                    Result = TObjectHelper.MethodName(Elrevia.Delphi.Units.System.jo(typeof(System.Object).TypeHandle), this.Code);
-                    if ((Elrevia.Delphi.Units.System.ky(Result, "") == 0)) {
+                    Result = TObjectHelper.MethodName(Elrevia.Delphi.Units.System.ClassOfType(typeof(System.Object).TypeHandle), this.Code);
+                    if ((Elrevia.Delphi.Units.System.CompareStr(Result, "") == 0)) {
                         Result = "{NIL}";
                     }
                     Result = ("{NIL}." + Result);
                 }
                 return Result;
             }
-            FullClassName = TObjectHelper.ClassInfo(Elrevia.Delphi.Units.System.jp(this.Data)).FullName;
-            Result = (FullClassName + "." + TObjectHelper.MethodName(Elrevia.Delphi.Units.System.jo(typeof(System.Object).TypeHandle), this.Code));
+            FullClassName = TObjectHelper.ClassInfo(Elrevia.Delphi.Units.System.ClassOf(this.Data)).FullName;
+            Result = (FullClassName + "." + TObjectHelper.MethodName(Elrevia.Delphi.Units.System.ClassOfType(typeof(System.Object).TypeHandle), this.Code));
             return Result;
         }
         
@@ -596,7 +596,7 @@ namespace Elrevia.Delphi {
         private string FDcpFileName;
         
         public TPackageAttribute(int flags, [System.Runtime.InteropServices.In()] string dcpFileName) {
-            this.FFlags = ((TPackageFlags)((byte)(Elrevia.Delphi.Units.System.kb(((uint)(flags)), 1, 0, 4, 0))));
+            this.FFlags = ((TPackageFlags)((byte)(Elrevia.Delphi.Units.System.BitsToSet(((uint)(flags)), 1, 0, 4, 0))));
             this.FDcpFileName = dcpFileName;
         }
  

@@ -64,7 +64,7 @@ namespace Elrevia.Delphi {
     [return: TAliasType(typeof(TClass))]
     public static TClass ClassType(object Self)
     {
-      TClass Result = Elrevia.Delphi.Units.System.jp(Self);
+      TClass Result = Elrevia.Delphi.Units.System.ClassOf(Self);
       return Result;
     }
     public static string ClassName(TClass Self)
@@ -83,7 +83,7 @@ namespace Elrevia.Delphi {
       TClass Result = Self.FClassParent;
       Type Parent = ClassInfo(Self).BaseType;
       if (Result == null && Parent != null)
-        Result = Elrevia.Delphi.Units.System.jo(Parent.TypeHandle);
+        Result = Elrevia.Delphi.Units.System.ClassOfType(Parent.TypeHandle);
       return Result;
     }
     public static Type ClassInfo(TClass Self)

@@ -145,10 +145,10 @@ namespace Elrevia.Delphi
                     }
                     SB.Append((char)Reader.Read());
                 }
-                int InteriorCode = 0;
+                int Code = 0;
                 string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.ij(Token, ref InteriorCode);
-                if (InteriorCode != 0)
+                Result = Elrevia.Delphi.Units.System.ValInt(Token, ref Code);
+                if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
                 }
@@ -185,10 +185,10 @@ namespace Elrevia.Delphi
                     }
                     SB.Append((char)Reader.Read());
                 }
-                int InteriorCode = 0;
+                int Code = 0;
                 string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.il(Token, ref InteriorCode);
-                if (InteriorCode != 0)
+                Result = Elrevia.Delphi.Units.System.ValInt64(Token, ref Code);
+                if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
                 }
@@ -225,10 +225,10 @@ namespace Elrevia.Delphi
                     }
                     SB.Append((char)Reader.Read());
                 }
-                int InteriorCode = 0;
+                int Code = 0;
                 string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.im(Token, ref InteriorCode);
-                if (InteriorCode != 0)
+                Result = Elrevia.Delphi.Units.System.ValUInt64(Token, ref Code);
+                if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
                 }
@@ -243,7 +243,7 @@ namespace Elrevia.Delphi
         public AnsiString ReadAnsiString()
         {
             AnsiString Result;
-            Result.Data = Elrevia.Delphi.Units.System.lz(this.ReadWideString());
+            Result.Data = Elrevia.Delphi.Units.System.StrToAnsi(this.ReadWideString());
             return Result;
         }
 
@@ -279,8 +279,8 @@ namespace Elrevia.Delphi
             ShortString Result;
             Result.Data = new byte[0x100];
             byte[] Bytes = new byte[0x100];
-            Elrevia.Delphi.Units.System.mr(ref Bytes, 0xff, Elrevia.Delphi.Units.System.lj(this.ReadAnsiString().Data, 1, maxLen));
-            Elrevia.Delphi.Units.System.lc(ref Result.Data, Bytes);
+            Elrevia.Delphi.Units.System.AnsiToShort(ref Bytes, 0xff, Elrevia.Delphi.Units.System.AnsiCopy(this.ReadAnsiString().Data, 1, maxLen));
+            Elrevia.Delphi.Units.System.ShortAssign(ref Result.Data, Bytes);
             return Result;
         }
 
@@ -393,12 +393,12 @@ namespace Elrevia.Delphi
 
         public Text WriteAnsiString([In] AnsiString S, int Width)
         {
-            return this.WriteWideString(Elrevia.Delphi.Units.System.ma(S.Data), Width);
+            return this.WriteWideString(Elrevia.Delphi.Units.System.AnsiToStr(S.Data), Width);
         }
 
         public Text WriteShortString([In] ShortString s, int Width)
         {
-            return this.WriteWideString(Elrevia.Delphi.Units.System.ly(s.Data), Width);
+            return this.WriteWideString(Elrevia.Delphi.Units.System.ShortToStr(s.Data), Width);
         }
 
         public Text WriteFloat(double Val, int Width, int Prec)

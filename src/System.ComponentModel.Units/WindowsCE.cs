@@ -56,14 +56,14 @@ namespace System.ComponentModel.Units {
     {
       if (!String.IsNullOrEmpty(Value))
       {
-        Elrevia.Delphi.Units.System.ia(String.Format(Elrevia.Delphi.Units.System.LoadResourceString(typeof(WindowsCE), msg01), PropertyName), @"C:\Program Files\Elrevia\BDS\4.0\Lib\cf\CF2X_Lib\System.ComponentModel.WindowsCE.pas", 337);
+        Elrevia.Delphi.Units.System.AssertionFailed(String.Format(Elrevia.Delphi.Units.System.LoadResourceString(typeof(WindowsCE), msg01), PropertyName), @"C:\Program Files\Elrevia\BDS\4.0\Lib\cf\CF2X_Lib\System.ComponentModel.WindowsCE.pas", 337);
       }
     }
     internal static void AssertEmptyObjectValue([In]Object Value, [In]String PropertyName)
     {
       if (Value != null)
       {
-        Elrevia.Delphi.Units.System.ia(String.Format(Elrevia.Delphi.Units.System.LoadResourceString(typeof(WindowsCE), msg01), PropertyName), @"C:\Program Files\Elrevia\BDS\4.0\Lib\cf\CF2X_Lib\System.ComponentModel.WindowsCE.pas", 342);
+        Elrevia.Delphi.Units.System.AssertionFailed(String.Format(Elrevia.Delphi.Units.System.LoadResourceString(typeof(WindowsCE), msg01), PropertyName), @"C:\Program Files\Elrevia\BDS\4.0\Lib\cf\CF2X_Lib\System.ComponentModel.WindowsCE.pas", 342);
       }
     }
     internal static void Initialize() {}

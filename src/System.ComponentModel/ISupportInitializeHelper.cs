@@ -27,19 +27,19 @@ namespace System.ComponentModel
     }
     
     [TMethod(129u)]
-    public void fv()
+    public void Free()
     {
       Free(base.FInstance);
     }
     
     [TMethod(129u)]
-    public void fu()
+    public void BeginInit()
     {
       BeginInit(base.FInstance);
     }
     
     [TMethod(129u)]
-    public void ft()
+    public void EndInit()
     {
       EndInit(base.FInstance);
     }

@@ -43,19 +43,19 @@ namespace System.ComponentModel
     }
     
     [TMethod(129u)]
-    public void fp([In] IFormatProvider Value)
+    public void SetFormatInfo([In] IFormatProvider Value)
     {
       set_FormatInfo(base.FInstance as Windows.Forms.DataGridTextBoxColumn, Value);
     }
     
     [TMethod(129u)]
-    public void fq([In] string Value)
+    public void SetFormat([In] string Value)
     {
       set_Format(base.FInstance as Windows.Forms.DataGridTextBoxColumn, Value);
     }
     
     [TMethod(129u)]
-    public IFormatProvider fr()
+    public IFormatProvider GetFormatInfo()
     {
       IFormatProvider result = default(IFormatProvider);
       result = get_FormatInfo(base.FInstance as Windows.Forms.DataGridTextBoxColumn);
@@ -64,7 +64,7 @@ namespace System.ComponentModel
     }
     
     [TMethod(129u)]
-    public string fs()
+    public string GetFormat()
     {
       string result = null;
       result = get_Format(base.FInstance as Windows.Forms.DataGridTextBoxColumn);

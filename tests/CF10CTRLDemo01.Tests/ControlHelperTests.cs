@@ -84,7 +84,7 @@ namespace CF10CTRLDemo01.Tests
             Assert.Equal(@"DataGridTextBoxColumn.Format is not supported on the Compact Framework and must be left empty"
                 + @" (C:\Program Files\Elrevia\BDS\4.0\Lib\cf\CF2X_Lib\System.ComponentModel.WindowsCE.pas, line 337)", format.Message);
             var helper = new TDataGridTextBoxColumnHelper { FInstance = column };
-            var formatInfo = Assert.Throws<ERuntimeError>(() => helper.fp(System.Globalization.CultureInfo.InvariantCulture));
+            var formatInfo = Assert.Throws<ERuntimeError>(() => helper.SetFormatInfo(System.Globalization.CultureInfo.InvariantCulture));
             Assert.StartsWith("DataGridTextBoxColumn.FormatInfo is not supported", formatInfo.Message);
             Assert.EndsWith("line 342)", formatInfo.Message);
 

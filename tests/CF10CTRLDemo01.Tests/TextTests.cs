@@ -32,7 +32,7 @@ namespace CF10CTRLDemo01.Tests
             Text t = Open(path, Write);
             t.WriteInteger(42, 4).WriteInt64(-9000000000, 12).WriteUInt64(18000000000000000000, 21).WriteFloat(3.14159, 8, 2);
             t.WriteLn();
-            t.WriteAnsiString(new AnsiString { Data = TSystem.lz("ansi") }, 6).WriteBoolean(true, 0).WriteAnsiChar((AnsiChar)'!', 2);
+            t.WriteAnsiString(new AnsiString { Data = TSystem.StrToAnsi("ansi") }, 6).WriteBoolean(true, 0).WriteAnsiChar((AnsiChar)'!', 2);
             t.WriteLn();
             t.Factory.Close(t);
             t = Open(path, Append);
@@ -50,10 +50,10 @@ namespace CF10CTRLDemo01.Tests
             t.ReadLn();
             Assert.Equal(' ', t.ReadWideChar());
             Assert.False(t.Eoln());
-            Assert.Equal(" ansiTrue !", TSystem.ma(t.ReadAnsiString().Data));
+            Assert.Equal(" ansiTrue !", TSystem.AnsiToStr(t.ReadAnsiString().Data));
             Assert.True(t.Eoln());
             t.ReadLn();
-            Assert.Equal("sho", TSystem.ly(t.ReadShortString(3).Data));
+            Assert.Equal("sho", TSystem.ShortToStr(t.ReadShortString(3).Data));
             t.ReadLn();
             Assert.True(t.Eof());
             Assert.True(t.SeekEof());
