@@ -29,14 +29,12 @@ namespace Elrevia.Delphi
             FValue = 0;
             try
             {
-                FValue = TSystem.Round(Value * (double)FScale);
+                FValue = TSystem.Round(Value * FScale);
             }
             catch (Exception E)
             {
-                object XE = (E is RuntimeWrappedException) ? ((RuntimeWrappedException)E).WrappedException : E;
-                TSystem.currentException = XE;
-                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
-                ;
+                TSystem.currentException = (E is RuntimeWrappedException) ? ((RuntimeWrappedException)E).WrappedException : E;
+                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"));
                 TSystem.currentException = null;
             }
 
@@ -192,7 +190,7 @@ namespace Elrevia.Delphi
         public static Int64 op_Round([In] Currency Value)
         {
             Int64 Result;
-            Result = checked((Int64)Math.Round((double)Value.FValue / (double)FScale));
+            Result = checked((Int64)Math.Round((double)Value.FValue / FScale));
             return Result;
         }
 
@@ -257,7 +255,7 @@ namespace Elrevia.Delphi
         public static double operator %([In] Currency Left, [In] Currency Right)
         {
             double Result;
-            Result = (double)(Left.FValue % Right.FValue) / (double)FScale;
+            Result = (double)(Left.FValue % Right.FValue) / FScale;
             return Result;
         }
 
@@ -313,17 +311,15 @@ namespace Elrevia.Delphi
 
         public static implicit operator Currency([In] double Value)
         {
-            int Scale = 10000;
             Currency Result = default(Currency);
             try
             {
-                Result.FValue = TSystem.Round((double)((Decimal)Value * (Decimal)Scale));
+                Result.FValue = TSystem.Round((double)((Decimal)Value * FScale));
             }
             catch (Exception E)
             {
                 TSystem.currentException = ((E is RuntimeWrappedException) ? ((RuntimeWrappedException)E).WrappedException : E);
-                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"))
-                ;
+                TSystem.OverflowError(TSystem.LoadResourceString(typeof(TSystem), "Elrevia.Delphi.System:SCurrencyOutOfRangeError"));
                 TSystem.currentException = null;
             }
             return Result;
@@ -332,7 +328,7 @@ namespace Elrevia.Delphi
         public static implicit operator double([In] Currency Value)
         {
             double Result;
-            Result = (double)Value.FValue / (double)FScale;
+            Result = (double)Value.FValue / FScale;
             return Result;
         }
 
@@ -385,8 +381,8 @@ namespace Elrevia.Delphi
         {
             Int16 Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)(ResultTemp + 32768) > 65535)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)(ResultTemp - Int16.MinValue) > UInt16.MaxValue)
+                throw TSystem.OverflowError();
             Result = (Int16)ResultTemp;
             return Result;
         }
@@ -395,8 +391,8 @@ namespace Elrevia.Delphi
         {
             int Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)(ResultTemp + 2147483648) > 4294967295)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)(ResultTemp - Int32.MinValue) > UInt32.MaxValue)
+                throw TSystem.OverflowError();
             Result = (int)ResultTemp;
             return Result;
         }
@@ -404,14 +400,14 @@ namespace Elrevia.Delphi
         public float ToSingle(IFormatProvider AProvider)
         {
             float Result;
-            Result = (float)((double)FValue / (double)FScale);
+            Result = (float)((double)FValue / FScale);
             return Result;
         }
 
         public double ToDouble(IFormatProvider AProvider)
         {
             double Result;
-            Result = (double)FValue / (double)FScale;
+            Result = (double)FValue / FScale;
             return Result;
         }
 
@@ -437,8 +433,8 @@ namespace Elrevia.Delphi
         {
             SByte Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)(ResultTemp + 128) > 255)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)(ResultTemp - SByte.MinValue) > Byte.MaxValue)
+                throw TSystem.OverflowError();
             Result = (SByte)ResultTemp;
             return Result;
         }
@@ -447,8 +443,8 @@ namespace Elrevia.Delphi
         {
             Byte Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)ResultTemp > 255)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)ResultTemp > Byte.MaxValue)
+                throw TSystem.OverflowError();
             Result = (Byte)ResultTemp;
             return Result;
         }
@@ -457,8 +453,8 @@ namespace Elrevia.Delphi
         {
             UInt16 Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)ResultTemp > 65535)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)ResultTemp > UInt16.MaxValue)
+                throw TSystem.OverflowError();
             Result = (UInt16)ResultTemp;
             return Result;
         }
@@ -467,8 +463,8 @@ namespace Elrevia.Delphi
         {
             UInt32 Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)ResultTemp > 4294967295)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)ResultTemp > UInt32.MaxValue)
+                throw TSystem.OverflowError();
             Result = (UInt32)ResultTemp;
             return Result;
         }
@@ -483,8 +479,8 @@ namespace Elrevia.Delphi
         {
             UInt64 Result;
             Int64 ResultTemp = FValue / FScale;
-            if ((ulong)ResultTemp > 9223372036854775807)
-                throw (Exception)TSystem.OverflowError();
+            if ((ulong)ResultTemp > Int64.MaxValue)
+                throw TSystem.OverflowError();
             Result = (UInt64)ResultTemp;
             return Result;
         }
@@ -497,7 +493,7 @@ namespace Elrevia.Delphi
 
         public Char ToChar(IFormatProvider AProvider)
         {
-            Char Result = (char)ToString(AProvider)[1 - 1];
+            Char Result = ToString(AProvider)[0];
             return Result;
         }
 
@@ -520,7 +516,7 @@ namespace Elrevia.Delphi
 
                     default:
                         {
-                            Result = Convert.ChangeType((double)FValue / (double)FScale, AType, AProvider);
+                            Result = Convert.ChangeType((double)FValue / FScale, AType, AProvider);
                         }
                         break;
 

@@ -87,7 +87,7 @@ namespace Elrevia.Delphi
             long milliSeconds;
             if (l != 0L)
             {
-                if (l < 864000000000L)
+                if (l < TimeSpan.TicksPerDay)
                 {
                     l = l + 599264352000000000L;
                 }
@@ -126,7 +126,7 @@ namespace Elrevia.Delphi
         [TMethodAttribute(0x26)]
         public static Decimal FromOACurrency(long AValue)
         {
-            Decimal result = (Decimal)AValue / 10000m;
+            Decimal result = AValue / 10000m;
             return result;
         }
 

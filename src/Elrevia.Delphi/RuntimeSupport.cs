@@ -208,23 +208,21 @@ namespace Elrevia.Delphi
 
     public int Open(Elrevia.Delphi.Text t, ushort Mode)
     {
-      int e = 0;
-      if (t.Mode - 55217 <= 2)
+      if (t.Mode - 0xD7B1 <= 2)
       {
-        if (Mode == 55217)
+        if (Mode == 0xD7B1)
         {
           t.Reader = new StreamReader(t.Filename, Elrevia.Delphi.Units.System.AnsiEncoding, true);
           t.Writer = null;
         }
-        else if ((Mode & 55218) == 55218)
+        else if ((Mode & 0xD7B2) == 0xD7B2)
         {
-          t.Writer = new StreamWriter(t.Filename, Mode == 55219);
+          t.Writer = new StreamWriter(t.Filename, Mode == 0xD7B3);
           t.Reader = null;
         }
-        if (e == 0)
-          t.Mode = Mode;
+        t.Mode = Mode;
       }
-      return e;
+      return 0;
     }
 
     public int Close(Elrevia.Delphi.Text t)
@@ -235,9 +233,8 @@ namespace Elrevia.Delphi
         t.Writer.Close();
       t.Reader = null;
       t.Writer = null;
-      t.Mode = 55216;
-      int e = 0;
-      return e;
+      t.Mode = 0xD7B0;
+      return 0;
     }
 
     #region aliased members

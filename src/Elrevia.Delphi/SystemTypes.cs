@@ -12,7 +12,7 @@ namespace Elrevia.Delphi {
     public int Digit;
     public double LResult;
   }
-  [TInt32Subrange(-2147483648, 2147483647, typeof(ByteBool))] [TSubrange] public enum ByteBool : sbyte { MinValue = 0, MaxValue = -1 }
+  [TInt32Subrange(Int32.MinValue, Int32.MaxValue, typeof(ByteBool))] [TSubrange] public enum ByteBool : sbyte { MinValue = 0, MaxValue = -1 }
   public interface IFreeNotify {
     void BeforeFree();
   }
@@ -28,7 +28,7 @@ namespace Elrevia.Delphi {
   public enum TTextLineBreakStyle : byte { tlbsLF, tlbsCRLF }
   public delegate void TVCLFreeNotify(Object AInstance);
   public delegate String TVCLGetClassName(Type AType, String ASuggestedName);
-  [TInt32Subrange(-2147483648, 2147483647, typeof(WordBool))] [TSubrange] public enum WordBool : Int16 { MinValue = 0, MaxValue = -1 }
+  [TInt32Subrange(Int32.MinValue, Int32.MaxValue, typeof(WordBool))] [TSubrange] public enum WordBool : Int16 { MinValue = 0, MaxValue = -1 }
   public delegate void _FinalizeHandler();
   [TInt32Subrange(0, 255, typeof(AnsiChar))] [TSubrange] public enum AnsiChar : byte { MinValue = 0, MaxValue = 255 }
   public struct AnsiString {

@@ -25,10 +25,7 @@ namespace Elrevia.Delphi
             catch (Exception E)
             {
                 Value = 0.0;
-                object tofree = E;
-                if (tofree is System.Runtime.CompilerServices.RuntimeWrappedException)
-                    tofree = ((System.Runtime.CompilerServices.RuntimeWrappedException)tofree).WrappedException;
-                Elrevia.Delphi.Units.System.currentException = tofree;
+                Elrevia.Delphi.Units.System.currentException = (E is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
                 Result = false;
                 Elrevia.Delphi.Units.System.currentException = null;
             }

@@ -29,7 +29,7 @@ namespace Elrevia.Delphi
 
         public bool Eof()
         {
-            return (Reader != null && Reader.Peek() == -1) ? true : false;
+            return Reader != null && Reader.Peek() == -1;
         }
 
         public bool Eoln()
@@ -42,8 +42,7 @@ namespace Elrevia.Delphi
                     Result = true;
                 else
                 {
-                    char ChAsChar = (char)Ch;
-                    switch (ChAsChar)
+                    switch ((char)Ch)
                     {
                         case '\n':
                         case '\r':
@@ -69,13 +68,13 @@ namespace Elrevia.Delphi
                 Ch = Reader.Peek();
                 ChAsChar = (char)Ch;
             }
-            return (((ChAsChar == '\x1A') || (Ch == -1)) ? true : false);
+            return (ChAsChar == '\x1A') || (Ch == -1);
         }
 
         public bool SeekEoln()
         {
             bool Result = false;
-            if (Mode == 55217)
+            if (Mode == 0xD7B1)
             {
                 int Ch = Reader.Peek();
                 while (Ch <= ' ')
@@ -104,7 +103,7 @@ namespace Elrevia.Delphi
         public char ReadWideChar()
         {
             char Result;
-            if (Mode == 55217)
+            if (Mode == 0xD7B1)
             {
                 int Ch = Reader.Read();
                 if (Ch == -1)
@@ -146,8 +145,7 @@ namespace Elrevia.Delphi
                     SB.Append((char)Reader.Read());
                 }
                 int Code = 0;
-                string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.ValInt(Token, ref Code);
+                Result = Elrevia.Delphi.Units.System.ValInt(SB.ToString(), ref Code);
                 if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
@@ -186,8 +184,7 @@ namespace Elrevia.Delphi
                     SB.Append((char)Reader.Read());
                 }
                 int Code = 0;
-                string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.ValInt64(Token, ref Code);
+                Result = Elrevia.Delphi.Units.System.ValInt64(SB.ToString(), ref Code);
                 if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
@@ -226,8 +223,7 @@ namespace Elrevia.Delphi
                     SB.Append((char)Reader.Read());
                 }
                 int Code = 0;
-                string Token = SB.ToString();
-                Result = Elrevia.Delphi.Units.System.ValUInt64(Token, ref Code);
+                Result = Elrevia.Delphi.Units.System.ValUInt64(SB.ToString(), ref Code);
                 if (Code != 0)
                 {
                     Elrevia.Delphi.Units.System.SetInOutRes(106);
@@ -250,7 +246,7 @@ namespace Elrevia.Delphi
         public string ReadWideString()
         {
             string Result;
-            if (Mode == 55217)
+            if (Mode == 0xD7B1)
             {
                 StringBuilder SB = new StringBuilder(0x100);
                 int Ch = Reader.Peek();
@@ -323,7 +319,7 @@ namespace Elrevia.Delphi
 
         public void ReadLn()
         {
-            if (Mode == 55217)
+            if (Mode == 0xD7B1)
             {
                 Reader.ReadLine();
             }

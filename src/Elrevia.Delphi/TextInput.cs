@@ -105,8 +105,7 @@ namespace Elrevia.Delphi
     {
         public override int Read()
         {
-            MissingMethodException E = new MissingMethodException();
-            throw E;
+            throw new MissingMethodException();
         }
 
         public override string ReadLine()

@@ -114,8 +114,8 @@ namespace System.ComponentModel
 		public static TreeNode Create(TreeNode Self, string text)
 		{
 			Self.Text = text;
-			TreeNode __instance = Self;
-			return __instance;
+			TreeNode Result = Self;
+			return Result;
 		}
 		[TMethodAttribute(40)]
 		public static TreeNode Create(TreeNode Self, string text, TreeNode[] children)
@@ -137,8 +137,8 @@ namespace System.ComponentModel
 		[TMethodAttribute(40)]
 		public static Timer Create(Timer Self, IContainer container)
 		{
-			Timer __instance = Self;
-			return __instance;
+			Timer Result = Self;
+			return Result;
 		}
 	}
 
@@ -194,8 +194,8 @@ namespace System.ComponentModel
 		{
 			if (Self != null)
 				components.Add(Self);
-			ImageList __instance = Self;
-			return __instance;
+			ImageList Result = Self;
+			return Result;
 		}
 		[TMethodAttribute(129)]
 		public void SetTransparentColor([In] Color Value)

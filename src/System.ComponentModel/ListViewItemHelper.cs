@@ -28,19 +28,10 @@ namespace System.ComponentModel
       ListViewItem result = default(ListViewItem);
       
       
-      if ((items != default(string[])))
+      if (items != null)
       {
-        uint minCount = 0;
-        if (((items != default(string[]) ? items.Length : 0)) > minCount)
-        {
-          uint subItem;
-          string[] list = items;
-          for (subItem = 0; (((list != default(string[]) ? list.Length : 0)) > subItem); subItem++)
-          {
-            string v = list[subItem];
-            Self.SubItems.Add(v);
-          }
-        }
+        foreach (string v in items)
+          Self.SubItems.Add(v);
       }
       result = Self;
       return result;
@@ -55,19 +46,10 @@ namespace System.ComponentModel
       Self.ImageIndex = ImageIndex;
       
       
-      if ((items != default(string[])))
+      if (items != null)
       {
-        uint minCount = 0;
-        if (((items != default(string[]) ? items.Length : 0)) > minCount)
-        {
-          uint ss = 0;
-          string[] list = items;
-          for (ss = 0; (((list != default(string[]) ? list.Length : 0)) > ss); ss++)
-          {
-            string v = list[ss];
-            Self.SubItems.Add(v);
-          }
-        }
+        foreach (string v in items)
+          Self.SubItems.Add(v);
       }
       result = Self;
       return result;
@@ -82,19 +64,10 @@ namespace System.ComponentModel
       Self.ImageIndex = ImageIndex;
       Self.SubItems.Clear();
       
-      if ((items != default(ListViewItem.ListViewSubItem[])))
+      if (items != null)
       {
-        uint minCount = 0;
-        if (((items != default(ListViewItem.ListViewSubItem[]) ? items.Length : 0)) > minCount)
-        {
-          uint subItem;
-          ListViewItem.ListViewSubItem[] list = items;
-          for (subItem = 0; (((list != default(ListViewItem.ListViewSubItem[]) ? list.Length : 0)) > subItem); subItem++)
-          {
-            ListViewItem.ListViewSubItem v = list[subItem];
-            Self.SubItems.Add(v);
-          }
-        }
+        foreach (ListViewItem.ListViewSubItem v in items)
+          Self.SubItems.Add(v);
       }
       result = Self;
       return result;
@@ -109,19 +82,10 @@ namespace System.ComponentModel
       Self.ImageIndex = ImageIndex;
       Self.SubItems.Clear();
       
-      if ((items != default(string[])))
+      if (items != null)
       {
-        uint minCount = 0;
-        if (((items != default(string[]) ? items.Length : 0)) > minCount)
-        {
-          uint ss;
-          string[] list = items;
-          for (ss = 0; (((list != default(string[]) ? list.Length : 0)) > ss); ss++)
-          {
-            string v = list[ss];
-            Self.SubItems.Add(v);
-          }
-        }
+        foreach (string v in items)
+          Self.SubItems.Add(v);
       }
       result = Self;
       return result;
