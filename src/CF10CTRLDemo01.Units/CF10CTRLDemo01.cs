@@ -1,4 +1,3 @@
-using Elrevia.Delphi;
 namespace CF10CTRLDemo01.Units {
   public sealed class CF10CTRLDemo01 {
     public static void MainBlock() {}

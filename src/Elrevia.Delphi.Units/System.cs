@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
 namespace Elrevia.Delphi.Units {
   [ComVisible(false), CLSCompliant(false)]
   public class TCreatableClass : Elrevia.Delphi.TClass {

@@ -1,10 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
-using System.Text;
 using TSystem = Elrevia.Delphi.Units.System;
 
 namespace Elrevia.Delphi

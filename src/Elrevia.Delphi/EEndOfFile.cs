@@ -1,13 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 
 
 namespace Elrevia.Delphi
 {
-    using System;
-
     [TUnitName("Elrevia.Delphi.System")]
     public class EEndOfFile : ERuntimeError
     {

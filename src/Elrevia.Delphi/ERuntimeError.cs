@@ -1,12 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 
 namespace Elrevia.Delphi
 {
-    using System;
-
     [TUnitName("Elrevia.Delphi.System")]
     public class ERuntimeError : Exception
     {

@@ -1,9 +1,5 @@
 using System;
-using System.Runtime;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 using TSystem = Elrevia.Delphi.Units.System;
 
 namespace Elrevia.Delphi

@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 
 
 namespace Elrevia.Delphi
 {
-    using System;
     using System.Globalization;
 
     [TUnitName("Elrevia.Delphi.System")]

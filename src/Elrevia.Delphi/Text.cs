@@ -1,8 +1,5 @@
 using System;
-using System.Text;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 
 namespace Elrevia.Delphi
 {

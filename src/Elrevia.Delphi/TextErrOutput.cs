@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 
 namespace Elrevia.Delphi
 {

@@ -1,9 +1,6 @@
-using System;
-using System.ComponentModel.Design;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using Elrevia.Delphi;
 
 

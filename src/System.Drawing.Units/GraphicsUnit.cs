@@ -1,4 +1,3 @@
-using Elrevia.Delphi;
 namespace System.Drawing.Units {
   internal sealed class GraphicsUnit {
     internal static void Initialize() {}

@@ -1,4 +1,3 @@
-using Elrevia.Delphi;
 namespace UCFUserControl01.Units {
   internal sealed class UCFUserControl01 {
     internal static void Initialize() {}
