@@ -14,52 +14,40 @@ namespace System.ComponentModel
     [TMethod(40u)]
     public static ListViewItem Create(ListViewItem Self, string item)
     {
-      ListViewItem result = default(ListViewItem);
       Self.Text = item;
-      result = Self;
+      ListViewItem result = Self;
       return result;
-      
     }
     
     [TMethod(40u)]
     public static ListViewItem Create(ListViewItem Self, string[] items)
     {
-      ListViewItem result = default(ListViewItem);
-      
-      
       if (items != null)
       {
         foreach (string v in items)
           Self.SubItems.Add(v);
       }
-      result = Self;
+      ListViewItem result = Self;
       return result;
-      
     }
     
     [TMethod(40u)]
     public static ListViewItem Create(ListViewItem Self, string[] items, int ImageIndex)
     {
-      ListViewItem result = default(ListViewItem);
-      
       Self.ImageIndex = ImageIndex;
-      
-      
+
       if (items != null)
       {
         foreach (string v in items)
           Self.SubItems.Add(v);
       }
-      result = Self;
+      ListViewItem result = Self;
       return result;
-      
     }
     
     [TMethod(40u)]
     public static ListViewItem Create(ListViewItem Self, ListViewItem.ListViewSubItem[] items, int ImageIndex)
     {
-      ListViewItem result = default(ListViewItem);
-      
       Self.ImageIndex = ImageIndex;
       Self.SubItems.Clear();
       
@@ -68,16 +56,13 @@ namespace System.ComponentModel
         foreach (ListViewItem.ListViewSubItem v in items)
           Self.SubItems.Add(v);
       }
-      result = Self;
+      ListViewItem result = Self;
       return result;
-      
     }
     
     [TMethod(40u)]
     public static ListViewItem Create(ListViewItem Self, string[] items, int ImageIndex, System.Drawing.Color foreColor, System.Drawing.Color backColor, Font font)
     {
-      ListViewItem result = default(ListViewItem);
-      
       Self.ImageIndex = ImageIndex;
       Self.SubItems.Clear();
       
@@ -86,9 +71,8 @@ namespace System.ComponentModel
         foreach (string v in items)
           Self.SubItems.Add(v);
       }
-      result = Self;
+      ListViewItem result = Self;
       return result;
-      
     }
     
     public ListViewItemHelper()

@@ -12,12 +12,10 @@ namespace System.ComponentModel
     [TMethod(40u)]
     public static System.Windows.Forms.ListViewItem.ListViewSubItem Create(System.Windows.Forms.ListViewItem.ListViewSubItem Self, Windows.Forms.ListViewItem owner, string text, System.Drawing.Color foreColor, System.Drawing.Color backColor, System.Drawing.Font font)
     {
-      System.Windows.Forms.ListViewItem.ListViewSubItem result = default(System.Windows.Forms.ListViewItem.ListViewSubItem);
       Units.WindowsCE.AssertEmptyObjectValue(owner, "System.Windows.Forms.ListViewItem.ListViewSubItem.Owner");
       Self.Text = text;
-      result = Self;
+      System.Windows.Forms.ListViewItem.ListViewSubItem result = Self;
       return result;
-      
     }
     
     public ListViewItem_ListViewSubItem()

@@ -15,7 +15,6 @@ namespace System.ComponentModel
     {
       IFormatProvider result = default(IFormatProvider);
       return result;
-      
     }
     
     [TMethod(32u)]
@@ -31,7 +30,6 @@ namespace System.ComponentModel
     {
       string result = "";
       return result;
-      
     }
     
     [TMethod(32u)]
@@ -56,19 +54,15 @@ namespace System.ComponentModel
     [TMethod(129u)]
     public IFormatProvider GetFormatInfo()
     {
-      IFormatProvider result = default(IFormatProvider);
-      result = get_FormatInfo(base.FInstance as Windows.Forms.DataGridTextBoxColumn);
+      IFormatProvider result = get_FormatInfo(base.FInstance as Windows.Forms.DataGridTextBoxColumn);
       return result;
-      
     }
     
     [TMethod(129u)]
     public string GetFormat()
     {
-      string result = null;
-      result = get_Format(base.FInstance as Windows.Forms.DataGridTextBoxColumn);
+      string result = get_Format(base.FInstance as Windows.Forms.DataGridTextBoxColumn);
       return result;
-      
     }
     
     public TDataGridTextBoxColumnHelper()
