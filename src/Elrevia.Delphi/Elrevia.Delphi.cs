@@ -353,8 +353,8 @@ namespace Elrevia.Delphi {
         
         public static bool operator !=([System.Runtime.InteropServices.In()] global::Elrevia.Delphi.TMethod ALeft, [System.Runtime.InteropServices.In()] global::Elrevia.Delphi.TMethod ARight) {
             bool Result;
-            Result = ((false == TObjectHelper.Equals(ALeft.Data, ARight.Data)) 
-                        || (false == TObjectHelper.Equals(ALeft.Code, ARight.Code)));
+            Result = ((!TObjectHelper.Equals(ALeft.Data, ARight.Data)) 
+                        || (!TObjectHelper.Equals(ALeft.Code, ARight.Code)));
             return Result;
         }
     }
@@ -670,10 +670,7 @@ namespace Elrevia.Delphi {
         public TSubrangeAttribute() {
         }
     }
-}
 
-namespace Elrevia.Delphi {
-    
     [Elrevia.Delphi.TAliasAttribute(typeof(System.Double))]
     public class Extended : Elrevia.Delphi.TUniqueTypeModifier {
         public static System.Type GetImplType() {
