@@ -11,7 +11,7 @@ namespace Elrevia.Delphi
         {
             TRuntimeHelpersHelper.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
             ErrOutput = new Text();
-            ErrOutput.Writer = new ConsoleTextWriter();
+            ErrOutput.Writer = new ConsoleTextWriter { FError = true };
             ErrOutput.Reader = null;
             ErrOutput.Mode = 0xD7B2;
         }

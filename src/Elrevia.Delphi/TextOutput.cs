@@ -102,6 +102,8 @@ namespace Elrevia.Delphi
 
     internal class ConsoleTextWriter : TextWriter
     {
+        internal bool FError;
+
         public override Encoding Encoding
         {
             get
@@ -114,17 +116,17 @@ namespace Elrevia.Delphi
 
         public override void Write([In] string S)
         {
-            Console.Write(S);
+            (FError ? Console.Error : Console.Out).Write(S);
         }
 
         public override void Write(char Ch)
         {
-            Console.Write(Ch);
+            (FError ? Console.Error : Console.Out).Write(Ch);
         }
 
         public override void WriteLine()
         {
-            Console.WriteLine();
+            (FError ? Console.Error : Console.Out).WriteLine();
         }
         
 		static ConsoleTextWriter()

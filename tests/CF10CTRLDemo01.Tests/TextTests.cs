@@ -115,11 +115,14 @@ namespace CF10CTRLDemo01.Tests
         public void ConsoleTextWritesToAndReadsFromTheConsole()
         {
             TextWriter oldOut = Console.Out;
+            TextWriter oldError = Console.Error;
             TextReader oldIn = Console.In;
             var output = new StringWriter();
+            var error = new StringWriter();
             try
             {
                 Console.SetOut(output);
+                Console.SetError(error);
                 Console.SetIn(new StringReader("first\nsecond\n"));
                 TextOutput.Output.WriteWideString("out", 4).WriteLn();
                 TextErrOutput.ErrOutput.WriteInteger(7, 0).WriteLn();
@@ -129,9 +132,11 @@ namespace CF10CTRLDemo01.Tests
             finally
             {
                 Console.SetOut(oldOut);
+                Console.SetError(oldError);
                 Console.SetIn(oldIn);
             }
-            Assert.Equal(" out" + Environment.NewLine + "7" + Environment.NewLine, output.ToString());
+            Assert.Equal(" out" + Environment.NewLine, output.ToString());
+            Assert.Equal("7" + Environment.NewLine, error.ToString());
         }
     }
 }
