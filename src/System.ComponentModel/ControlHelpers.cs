@@ -136,6 +136,7 @@ namespace System.ComponentModel
 		[TMethodAttribute(40)]
 		public static Timer Create(Timer Self, IContainer container)
 		{
+			container.Add(Self);
 			Timer Result = Self;
 			return Result;
 		}

@@ -118,6 +118,7 @@ namespace CF10CTRLDemo01.Tests
             Assert.Same(images, container.Components[0]);
             var timer = new Timer();
             Assert.Same(timer, TimerHelper.Create(timer, container));
+            Assert.Same(timer, container.Components[1]);
         }
 
         [Fact]
