@@ -235,7 +235,7 @@ namespace Elrevia.Delphi
         public static Currency operator *([In] Currency Left, [In] Currency Right)
         {
             Currency Result;
-            Result.FValue = checked(Left.FValue * Right.FValue) / FScale;
+            Result.FValue = checked((Int64)((Decimal)Left.FValue * Right.FValue / FScale));
             return Result;
         }
 

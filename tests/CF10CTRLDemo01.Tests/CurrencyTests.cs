@@ -15,6 +15,7 @@ namespace CF10CTRLDemo01.Tests
             Currency price = Currency.Parse("19.99", Invariant);
             Currency three = 3;
             Assert.Equal(59.97m, (decimal)(price * three));
+            Assert.Equal(1000000000000m, (decimal)(new Currency(1000000m) * new Currency(1000000m)));
             Assert.Equal(22.99m, (decimal)(price + three));
             Assert.Equal(4.9975, price / new Currency(4m));
             Assert.Equal(0.3333m, (decimal)new Currency(1.0 / 3.0));
