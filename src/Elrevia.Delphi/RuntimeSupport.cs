@@ -193,7 +193,10 @@ namespace Elrevia.Delphi
     {
       Type[] lvTypes = new Type[AParams != null ? AParams.Length : 0];
       for (int I = 0; I < lvTypes.Length; I++)
-        lvTypes[I] = AParams[I].GetType();
+        if (AParams[I] == null)
+          return Activator.CreateInstance(AType, AParams);
+        else
+          lvTypes[I] = AParams[I].GetType();
       var lvInfo = AType.GetConstructor(lvTypes);
       return lvInfo != null ? lvInfo.Invoke(AParams) : null;
     }

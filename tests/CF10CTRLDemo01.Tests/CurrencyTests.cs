@@ -75,6 +75,8 @@ namespace CF10CTRLDemo01.Tests
             Assert.Equal(1.5, TBitConverterHelper.Int64BitsToDouble(0x3FF8000000000000L));
             var created = (ERuntimeError)TActivatorHelper.CreateInstance(typeof(ERuntimeError), new object[] { "made" });
             Assert.Equal("made", created.Message);
+            created = (ERuntimeError)TActivatorHelper.CreateInstance(typeof(ERuntimeError), new object[] { "no inner", null });
+            Assert.Equal("no inner", created.Message);
         }
     }
 }
